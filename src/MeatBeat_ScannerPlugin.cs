@@ -11,7 +11,7 @@ using FistVR;
 	[BepInDependency("h3vr.sellelia.openscripts.mag_pose_cycler", "1.0.0")]
 	[BepInDependency("h3vr.sellelia.movable_weapon_part", "1.0.0")]
 	[BepInProcess("h3vr.exe")]
-	public class MeatBeat_ScannerPlugin: BaseUnityPlugin
+	public partial class MeatBeat_ScannerPlugin: BaseUnityPlugin
 	{
 		static readonly string BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 		private void Awake()
