@@ -6,7 +6,7 @@ using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class JobTests
+public class ModTests
 {
 	static void Send(object target, string message)
 	{
