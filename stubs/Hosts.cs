@@ -147,7 +147,7 @@ namespace OtherLoader
 	public class OtherLoader
 	{
 		public static List<string> Registered = new();
-		public static void RegisterDirectLoad(string folderPath, string guid, string dependancy, string loadFirst, string loadAny, string loadLast)
+		public static void RegisterDirectLoad(string folderPath, string guid, string dependency, string loadFirst, string loadAny, string loadLast)
 		{
 			string path = Path.Combine(folderPath, loadAny);
 			File.ReadAllBytes(path);
